@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Obsalin.Shared;
+using System.Threading.Tasks;
+using Mapster;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Obsalin.Entity;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+
+using Microsoft.Web.WebView2.Core;
+using Microsoft.Web.WebView2.DevToolsProtocolExtension;
+
+namespace Obsalin
+{
+    public partial class FrmVanskyCom
+    {
+        public async Task SetDataList(bool CallFromRefresh = false)
+        {
+            var a = await Sorting.Index(new { query_level = "A", query_status = 2, publish_status = "" }, new
+            {
+                site = new { id = 2417 },
+                nav_path = new string[] { },
+                order_by = new { id = 1 },
+                limit = new { start = 0, limit = 2245 },
+                force_refresh = true,
+                need_page_data = false
+            });
+
+            var b = await Sorting.Index(new { query_level = "A", query_status = 3, publish_status = "" }, new
+            {
+                site = new { id = 2417 },
+                nav_path = new string[] { },
+                order_by = new { id = 1 },
+                limit = new { start = 0, limit = 2245 },
+                force_refresh = true,
+                need_page_data = false
+            });
+
+            var c = a.OkResult.Concat(b.OkResult).ToList();
+
+            List<string> exists = new List<string>();
+
+            foreach (List item in c)
+            {
+                if (exists.Contains(item.id) == true) continue;
+                exists.Add(item.id);
+            }
+
+            if (CallFromRefresh == true)
+            {
+                TreeNode tn = DataTree.LookUpNode_TN("以上载微信");
+                if (tn == null)
+                {
+                    Console.WriteLine("");
+                }
+                else
+                {
+                    AddDataNode(c, exists, tn, false);
+                }
+            }
+        }
+
+        public async void Start()
+        {
+            int ErrorTimes = 0;
+            try
+            {
+                ErrorTimes = 1;
+                await SetDataList(false);
+                ErrorTimes = 2;
+
+                int MaxDelay = (10000) / (100);
+
+                for (int i = 0; (i < MaxDelay); i = (i + 1))
+                {
+                    if (Browser == null)
+                    {
+                        await Task.Delay(100);
+                    }
+                    else
+                    {
+                        break;
+                    }
+                }
+
+                ErrorTimes = 3;
+                await Browser.InitBrowser();
+            }
+            catch (Exception e)
+            {
+                AddLog(string.Format("{0} {1}", ErrorTimes, e.Message), "", true);
+            }
+        }
+    }
+}
