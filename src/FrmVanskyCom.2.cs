@@ -3,7 +3,6 @@
  * messages filed under the tool's name, control labels taken from the current language strings,
  * and a parameter value read from a URL.
  */
-using Obsalin.Shared;
 using Sunny.UI;
 using System;
 using System.Windows.Forms;

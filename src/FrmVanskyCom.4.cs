@@ -1,18 +1,6 @@
 using AngleSharp.Html.Parser;
 using Microsoft.Web.WebView2.Core;
-using Microsoft.Web.WebView2.DevToolsProtocolExtension;
 using Newtonsoft.Json;
-using Obsalin.Shared;
-using Obsalin.Shared.Client;
-using Obsalin.Shared.Constants.Builder;
-using Obsalin.Shared.Extensions.Sunny;
-using Obsalin.Shared.Forms;
-using Obsalin.Shared.Logger.Server;
-using Obsalin.Shared.Tools;
-using Obsalin.VanskyCom.Enums;
-using Obsalin.VanskyCom.Logics;
-using Obsalin.VanskyCom.Models;
-using Obsalin.VanskyCom.Sources;
 using Sunny.UI;
 using System;
 using System.ComponentModel;
@@ -26,7 +14,6 @@ using Control = System.Windows.Forms.Control;
 using Encoding = System.Text.Encoding;
 using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json.Linq;
-using Obsalin.Shared.Datas;
 
 namespace Obsalin
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using AngleSharp.Dom;
 using Microsoft.Web.WebView2.Core;
-using Microsoft.Web.WebView2.DevToolsProtocolExtension;
 using Newtonsoft.Json;
 using Sunny.UI;
 using WebView2.DevTools.Dom;
@@ -26,7 +25,7 @@ namespace Obsalin
                 IsLastSessionNotCompleted = false;
                 bool isContinue = ShowAskDialog(
                     "",
-                    BaseConfig<CT>.Current.SessionNotCompleted.Replace("", ToolName) ,
+                    BaseConfig<CT>.Current.SessionNotCompleted,
                     UIStyle.Orange,
                     true
                 );

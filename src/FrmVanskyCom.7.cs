@@ -1,17 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Obsalin.Shared;
 using System.Threading.Tasks;
 using Mapster;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Obsalin.Entity;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 
 using Microsoft.Web.WebView2.Core;
-using Microsoft.Web.WebView2.DevToolsProtocolExtension;
 
 namespace Obsalin
 {

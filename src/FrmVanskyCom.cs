@@ -93,7 +93,7 @@ namespace Obsalin
             }
 
             StopScrape();
-            AddLog(Config.StopByUser, "柃柤柬查", true);
+            AddLog(CT.Current.StopByUser, "柃柤柬查", true);
         }
 
         void BtnContinue_Click(object sender, EventArgs e)
@@ -225,6 +225,7 @@ namespace Obsalin
                 Browser.DriverInitiated += OnDriverInitiated;
                 Browser.ResponseFiltered += OnResponseFiltered;
                 obsalin = 3;
+                MainContainer.Panel1.Controls.Clear();
                 MainContainer.Panel1.Controls.Add(Browser.WebView);
             }
             catch (Exception ex)
@@ -237,7 +238,7 @@ namespace Obsalin
         {
             Invoke(new Action(() =>
             {
-                BtnProses.Text = Config.Start;
+                BtnProses.Text = CT.Current.Start;
                 BtnProses.FillColor = Color.MediumSeaGreen;
                 BtnProses.FillHoverColor = Color.Green;
                 BtnProses.FillPressColor = Color.Green;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Z.ExtensionMethods;
 
 namespace Obsalin
 {
@@ -101,7 +102,7 @@ namespace Obsalin
 
                 stepNo = 3;
                 Session.Cfg.Username = Username.Text;
-                Session.Cfg.Password = Password.Text.EncryptRSA("");
+                Session.Cfg.Password = Password.Text.EncryptRSA("ｨｽｫｺｈＨＪｽＫｕｰｏｐｒＨｍｪｰｄｒ");
                 Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
                 Session.Cfg.IntervalListMin = Convert.ToInt32(IntervalListMin.Text);
                 Session.Cfg.IntervalListMax = Convert.ToInt32(IntervalListMax.Text);

@@ -26,3 +26,17 @@ namespace Obsalin
 
     }
 }
+
+namespace Obsalin
+{
+    public class VanskyComUserImages
+    {
+        public string url { get; set; }
+    }
+
+    public class VanskyComShowroomAddress
+    {
+        public string address { get; set; }
+        public string country { get; set; }
+    }
+}
