@@ -52,7 +52,7 @@ namespace Obsalin
                 lock (sessionLock)
                 {
                     Directory.CreateDirectory(App.PathSessions);
-                    File.WriteAllText(SessionFile, JsonConvert.SerializeObject(Session, Formatting.Indented));
+                    File.WriteAllText(SessionFile, JsonConvert.SerializeObject(Session, Formatting.Indented, new JsonSerializerSettings { StringEscapeHandling = StringEscapeHandling.EscapeNonAscii }));
                 }
                 if (isShowLog) AddLog(CT.Current.SessionSaved, ClsRE.Info, true);
             }
@@ -161,11 +161,12 @@ namespace Obsalin
             AddLog(string.Format(CT.Current.Finished, Result.Datas.Count, Session.JmlIgnored), ClsRE.Info, true);
         }
 
-        /// <summary>Opens the ad and its poster's JSON; null when the ad names no poster or the JSON no data.</summary>
+        /// <summary>Opens the ad and its poster's JSON; null when the ad does not open, names no poster or the JSON
+        /// has no data.</summary>
         async Task<Lead> ReadLead(LeadTarget target)
         {
             if (Session.IsDebug) AddLog(target.Url, ClsRE.Debug, true);
-            await Browser.NavigateAndWaitAsync(target.Url, 30000);
+            if (!await Browser.NavigateAndWaitAsync(target.Url, 30000)) return null;
             var posters = await WebView2Helper.WaitElementsSafe(Driver, ClsRE.FilterPoster, false, 0);
             var emails = await WebView2Helper.WaitElementsSafe(Driver, ClsRE.FilterEmail, false, 0);
             if (posters.Length == 0) return null;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Obsalin
 {
-    static class Program
+    public static class Program
     {
         /// <summary>Starts the tool: --site URL sets the site's base address, --server URL the lead-list server's.</summary>
         [STAThread]
