@@ -225,7 +225,7 @@ namespace Obsalin
                 Browser.DriverInitiated += OnDriverInitiated;
                 Browser.ResponseFiltered += OnResponseFiltered;
                 obsalin = 3;
-                MainContainer.Panel1.Controls.Clear();
+                while (MainContainer.Panel1.Controls.Count > 0) MainContainer.Panel1.Controls[0].Dispose();
                 MainContainer.Panel1.Controls.Add(Browser.WebView);
             }
             catch (Exception ex)

@@ -263,6 +263,12 @@ namespace Sunny.UI
             Invalidate();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) dropDown.Dispose();
+            base.Dispose(disposing);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
