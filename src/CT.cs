@@ -51,7 +51,6 @@ namespace Obsalin
         public string Starting { get; set; } = "Starting...";
         public string StopByUser { get; set; } = "Stopped by the user.";
         public string NoResultStop { get; set; } = "No result on this page, stopping.";
-        public string OpeningPage { get; set; } = "Opening list page {0}: {1}";
         public string TargetsFound { get; set; } = "{0} ads found.";
         public string NoPosterData { get; set; } = "No poster data for {0}.";
         public string Finished { get; set; } = "Finished: {0} results, {1} ignored.";
