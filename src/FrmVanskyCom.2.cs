@@ -20,6 +20,7 @@ namespace Obsalin
                 FrmInfoTimeout Frm = new FrmInfoTimeout();
                 Frm.LimitSec = inSecond;
                 Frm.ShowDialog();
+                Frm.Dispose();
             }));
         }
 
@@ -61,10 +62,12 @@ namespace Obsalin
             string input = url;
             string name = paramName;
             string supInput = "ᶫ";
-            // Looks for the name followed by the one-character separator; for example,
-            // "a?idᶫ42&x=1" with "id" finds index 2, skips three characters to 5, meets '&' at 7
-            // and returns "42".
+            // Looks for the name followed by the one-character separator, at the start or after '?' or
+            // '&'; for example, "a?xidᶫ1&idᶫ42&x=1" with "id" passes "xidᶫ", finds index 8, skips three
+            // characters to 11, meets '&' at 13 and returns "42".
             int index = input.IndexOf(name + supInput);
+            while (index > 0 && input[index - 1] != '?' && input[index - 1] != '&')
+                index = input.IndexOf(name + supInput, index + 1);
             if (index == -1)
             {
                 return null;

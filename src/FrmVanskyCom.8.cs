@@ -27,6 +27,7 @@ namespace Obsalin
                 this.BtnProses.Enabled = false;
                 step = 3;
                 Session.Category = this.Category.Text;
+                if (!StringHelper.IsNumber(LimitResults.Text)) LimitResults.Text = Session.TargetLimit.ToString();
                 Session.TargetLimit = Convert.ToInt32(this.LimitResults.Text);
                 Session.IsDebug = IsDebug.Checked;
                 Session.IsLoadImage = IsLoadImages.Checked;
@@ -95,6 +96,7 @@ namespace Obsalin
             catch (Exception ex)
             {
                 AddLog(string.Format(Module1.SERT("饅饍饓饏饃饅饒飸飮飬飦飡飳飯飺飬飮ᏭᏭᏩᏬᏫᏨᏫᏩᏮᎱᎱ", 1031982970), step, ex.Message), Module1.SERT("ቷቀቀቝቀ", 1408438834), true);
+                Finishing();
             }
         }
 

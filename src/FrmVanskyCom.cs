@@ -164,11 +164,12 @@ namespace Obsalin
             {
                 Invoke(new Action(() =>
                 {
-                    Browser.WebView.Source = new Uri(UrlUtama + "öÜĶåÜĲ" + Category.SelectedText);
+                    Browser.WebView.Source = new Uri(UrlUtama + "öÜĶåÜĲ" + GetCategoryId(Category.Text));
                 }));
             }
-            catch
+            catch (Exception ex)
             {
+                AddLog(ex.GetBaseException().Message, ClsRE.Error, true);
             }
         }
 

@@ -63,7 +63,7 @@ namespace Obsalin
                             text = links[0].TextContent;
                         }
                         stepNumber = 10;
-                        if (!string.IsNullOrEmpty(text))
+                        if (!string.IsNullOrEmpty(text) && url != null)
                         {
                             var ModelTargetSementara = new ModelTargetSementara();
                             ModelTargetSementara.ExtId = url.Split(ClsRE.SepSlash, StringSplitOptions.None).Last().Split(ClsRE.SepDot, StringSplitOptions.None).First();

@@ -9,7 +9,7 @@ namespace VanskyCom.Tests
     public class FormTests
     {
         [Fact]
-        public void Form_shows_its_tabs_the_views_in_them_and_the_translated_labels()
+        public void Form_shows_its_tabs_the_views_in_them_the_translated_labels_and_logs_a_start_page_that_fails()
         {
             using (var tool = new Tool())
             {
@@ -26,6 +26,7 @@ namespace VanskyCom.Tests
                     Assert.Equal(ct.ClearCache, tool.Get<ToolStripMenuItem>("MnClearCache").Text);
                 });
                 Assert.Contains(ct.ReadyToStart, tool.Logs);
+                Assert.Contains(Ui.Run(() => tool.Get<AxLog>("Log").Datas.ToArray()), l => l.Category == ClsRE.Error && l.Message.Contains("URI"));
             }
         }
     }

@@ -59,16 +59,31 @@ namespace VanskyCom.Tests
         }
 
         [Fact]
-        public void Enter_in_the_limit_box_starts_the_run()
+        public void Enter_in_the_limit_box_starts_the_run_and_an_empty_box_takes_the_last_limit()
         {
             using (var tool = new Tool())
             {
                 tool.Quick();
                 tool.Tick("1");
+                Ui.Run(() => tool.Get<UITextBox>("LimitResults").Text = "");
                 tool.Call("LimitResults_KeyDown", null, new KeyEventArgs(Keys.Enter));
                 Assert.True(tool.Session.IsProcessing);
+                Assert.Equal("10", Ui.Run(() => tool.Get<UITextBox>("LimitResults").Text));
                 tool.WaitFinished();
                 Assert.Equal(3, tool.Results.Length);
+            }
+        }
+
+        [Fact]
+        public void Start_that_fails_gives_the_controls_back()
+        {
+            using (var tool = new Tool())
+            {
+                tool.Tick("1");
+                tool.Form.FrmMenu = new object();
+                tool.Click("BtnProses");
+                Assert.False(tool.Session.IsProcessing);
+                Ui.Run(() => Assert.True(tool.Get<UIButton>("BtnProses").Enabled && tool.Get<UIComboBox>("Category").Enabled));
             }
         }
 
