@@ -9,7 +9,7 @@ namespace Obsalin
 {
     public partial class FrmVanskyCom : FrmWithCallBack
     {
-        private void InitializeComponentPart2()
+        private void InitializeCategoryItems()
         {
             this.BtnContinue.RectHoverColor = Color.FromArgb(227, 175, 83);
             this.BtnContinue.RectPressColor = Color.FromArgb(176, 124, 32);

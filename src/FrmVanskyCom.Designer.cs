@@ -198,9 +198,9 @@ public partial class FrmVanskyCom : FrmWithCallBack
 		((System.Windows.Forms.Control)BtnContinue).MinimumSize = new global::System.Drawing.Size(1, 1);
 		((System.Windows.Forms.Control)BtnContinue).Name = Module1.SERT("", 493656203);
 		BtnContinue.RectColor = global::System.Drawing.Color.FromArgb(220, 155, 40);
-		InitializeComponentPart2();
-		InitializeComponentPart3();
-		InitializeComponentPart4();
+		InitializeCategoryItems();
+		InitializeOptions();
+		InitializeStartAndTabs();
 	}
 }
 }

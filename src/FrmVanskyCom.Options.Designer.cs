@@ -4,7 +4,7 @@ namespace Obsalin
 {
     partial class FrmVanskyCom
     {
-        private void InitializeComponentPart3()
+        private void InitializeOptions()
         {
             // 
             // Category

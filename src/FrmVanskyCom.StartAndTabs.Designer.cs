@@ -10,7 +10,7 @@ namespace Obsalin
 {
     public partial class FrmVanskyCom : FrmWithCallBack
     {
-        private void InitializeComponentPart4()
+        private void InitializeStartAndTabs()
         {
             this.BtnExportToExcel.Location = new System.Drawing.Point(492, 12);
             this.BtnExportToExcel.MinimumSize = new System.Drawing.Size(1, 1);
