@@ -36,7 +36,7 @@ namespace Obsalin
 
         bool IsLastSessionNotCompleted = false;
         DateTime LastUpdateSession = DateTime.Now;
-        List<string> LstStr = new List<string>();
+        List<string> OuterHtmls = new List<string>();
         readonly HtmlParser Parser = new HtmlParser();
 
         readonly System.Timers.Timer timerSaveSetting = new System.Timers.Timer { Interval = 30000, Enabled = false };
@@ -200,11 +200,11 @@ namespace Obsalin
 
         private void SetupBrowser()
         {
-            int obsalin = 0;
+            int step = 0;
             try
             {
-                obsalin = 1;
-                ObsalinBrowserConfig ObsalinBrowserConfig = new ObsalinBrowserConfig
+                step = 1;
+                Browser = new AxBrowser(new ObsalinBrowserConfig
                 {
                     IsDefaultImageDetection = true,
                     SessionFolder = App.PathSessions + this.Account.Code + "\uED01" + this.Account.Id + "矇",
@@ -217,21 +217,19 @@ namespace Obsalin
                     IsAllowImages = IsLoadImages.Checked,
                     DeleteFolderBeforeStart = false,
                     IsDebug = IsDebug.Checked,
-                };
-
-                Browser = new AxBrowser(ObsalinBrowserConfig);
-                obsalin = 2;
+                });
+                step = 2;
                 Browser.BrowserInitiated += OnBrowserInitiated;
                 Browser.BrowserReady += OnBrowserReady;
                 Browser.DriverInitiated += OnDriverInitiated;
                 Browser.ResponseFiltered += OnResponseFiltered;
-                obsalin = 3;
+                step = 3;
                 while (MainContainer.Panel1.Controls.Count > 0) MainContainer.Panel1.Controls[0].Dispose();
                 MainContainer.Panel1.Controls.Add(Browser.WebView);
             }
             catch (Exception ex)
             {
-                AddLog(string.Format("Initialisation error : {0}, reason {1}", obsalin, ex.Message), "媘媯媯媲媯", true);
+                AddLog(string.Format("Initialisation error : {0}, reason {1}", step, ex.Message), "媘媯媯媲媯", true);
             }
         }
 

@@ -19,7 +19,7 @@ namespace Obsalin
             {
                 stepNumber = 1;
                 Session.LastProcess = ClsRE.ProcessGetList;
-                LstStr.Clear();
+                OuterHtmls.Clear();
                 stepNumber = 2;
                 var htmlelements = await WebView2Helper.WaitElementsSafe(Driver, ClsRE.FilterLink, true, 30000);
                 if (htmlelements.Length > 0)
@@ -29,7 +29,7 @@ namespace Obsalin
                         var outerHtml = await element.GetOuterHtmlAsync();
                         if (!string.IsNullOrEmpty(outerHtml))
                         {
-                            LstStr.Add(outerHtml);
+                            OuterHtmls.Add(outerHtml);
                             res.Add(element);
                         }
                     }
@@ -37,22 +37,21 @@ namespace Obsalin
                 stepNumber = 3;
                 if (res.Count == 0)
                 {
-                    AddLog(BaseConfig<CT>.Current.NoResultStop, ClsRE.Warning, true);
+                    AddLog(CT.Current.NoResultStop, ClsRE.Warning, true);
                     return res;
                 }
                 stepNumber = 4;
-                int myLoop = 0;
+                int index = 0;
                 foreach (var targethtml in res)
                 {
                     stepNumber = 5;
                     if (Session.Targets.Count >= Session.TargetLimit) break; // keluar jika sudah mencapai target limit
                     stepNumber = 6;
                     string text = "";
-                    var source = LstStr[myLoop];
-                    var parser = Parser.ParseDocument(source);
-                    myLoop++;
+                    var document = Parser.ParseDocument(OuterHtmls[index]);
+                    index++;
                     stepNumber = 7;
-                    var links = parser.GetElementsByTagName(ClsRE.TabLink);
+                    var links = document.GetElementsByTagName(ClsRE.TabLink);
                     if (links.Length > 0)
                     {
                         stepNumber = 8;
@@ -65,11 +64,11 @@ namespace Obsalin
                         stepNumber = 10;
                         if (!string.IsNullOrEmpty(text) && url != null)
                         {
-                            var ModelTargetSementara = new ModelTargetSementara();
-                            ModelTargetSementara.ExtId = url.Split(ClsRE.SepSlash, StringSplitOptions.None).Last().Split(ClsRE.SepDot, StringSplitOptions.None).First();
-                            if (Session.Targets.Where(ModelTargetSementara.Found).Count() == 0)
+                            var target = new ModelTargetSementara();
+                            target.ExtId = url.Split(ClsRE.SepSlash, StringSplitOptions.None).Last().Split(ClsRE.SepDot, StringSplitOptions.None).First();
+                            if (Session.Targets.Where(target.Found).Count() == 0)
                             {
-                                Session.Targets.Add(new LeadTarget(ModelTargetSementara.ExtId, text, url.StartsWith(UrlUtama) ? url : UrlUtama + ClsRE.SepUrl + url, ToolCode, Session.SearchKeyword));
+                                Session.Targets.Add(new LeadTarget(target.ExtId, text, url.StartsWith(UrlUtama) ? url : UrlUtama + ClsRE.SepUrl + url, ToolCode, Session.SearchKeyword));
                             }
                         }
                     }
