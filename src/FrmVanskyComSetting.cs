@@ -177,8 +177,7 @@ namespace Obsalin
 
         public void SetFilterPhoneInitial()
         {
-            string s00 = "";
-            string sNo = s00;
+            string info = "";
             try
             {
                 FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace("븎", "");
@@ -188,21 +187,21 @@ namespace Obsalin
                     string ext = StringHelper.GetBetween(PhoneFormat.Text, "ူ", "뜈");
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        string[] sf = FilterPhoneInitial.Text.Split("ฉ", StringSplitOptions.None);
-                        List<string> sl = new List<string>();
-                        foreach (string ss in sf)
+                        string[] initials = FilterPhoneInitial.Text.Split("ฉ", StringSplitOptions.None);
+                        List<string> patterns = new List<string>();
+                        foreach (string initial in initials)
                         {
-                            sl.Add(ext + ss + "\uEAD6\uEAD6");
+                            patterns.Add(ext + initial + "\uEAD6\uEAD6");
                         }
-                        sNo = string.Join("좏좃", sl);
+                        info = string.Join("좏좃", patterns);
                     }
                 }
             }
             catch (Exception ex)
             {
-                App.Debug(s00 + ex.Message, "ኘኯኯኲኯ");
+                App.Debug(ex.Message, "ኘኯኯኲኯ");
             }
-            FilterPhoneInitialInfo.Text = sNo + "赵赻" + CT.Current.PhoneInitial;
+            FilterPhoneInitialInfo.Text = info + "赵赻" + CT.Current.PhoneInitial;
         }
 
         protected override void Dispose(bool disposing)
