@@ -18,8 +18,7 @@ namespace Obsalin
             if (settingForm.IsOK)
             {
                 SaveSession(true);
-                string newUrlFilter = Session.Cfg.FilterUrls;
-                if (urlFilter != newUrlFilter)
+                if (urlFilter != Session.Cfg.FilterUrls)
                 {
                     Driver?.DisposeAsync();
                     Browser?.DisposeBrowser();
@@ -37,16 +36,16 @@ namespace Obsalin
 
         private async void Category_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int i = 0;
+            int step = 0;
             try
             {
-                i = 1;
+                step = 1;
                 Session.Category = Category.Text;
-                i = 2;
+                step = 2;
                 string cateId = GetCategoryId(Session.Category);
-                i = 3;
+                step = 3;
                 var url = UrlUtama + $"?zone_id={cateId}";
-                i = 4;
+                step = 4;
                 if (Browser != null)
                 {
                     Browser.WebView.Stop();
@@ -55,7 +54,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                AddLog($"Error category index change {i}: " + ex.Message);
+                AddLog($"Error category index change {step}: " + ex.Message);
             }
 
         }

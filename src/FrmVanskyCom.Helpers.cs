@@ -59,15 +59,13 @@ namespace Obsalin
 
         private string GetQueryParameter(string url, string paramName)
         {
-            string input = url;
-            string name = paramName;
-            string supInput = "ᶫ";
+            string separator = "ᶫ";
             // Looks for the name followed by the one-character separator, at the start or after '?' or
             // '&'; for example, "a?xidᶫ1&idᶫ42&x=1" with "id" passes "xidᶫ", finds index 8, skips three
             // characters to 11, meets '&' at 13 and returns "42".
-            int index = input.IndexOf(name + supInput);
-            while (index > 0 && input[index - 1] != '?' && input[index - 1] != '&')
-                index = input.IndexOf(name + supInput, index + 1);
+            int index = url.IndexOf(paramName + separator);
+            while (index > 0 && url[index - 1] != '?' && url[index - 1] != '&')
+                index = url.IndexOf(paramName + separator, index + 1);
             if (index == -1)
             {
                 return null;

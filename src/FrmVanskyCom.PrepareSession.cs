@@ -19,13 +19,13 @@ namespace Obsalin
         {
             BtnProses.Enabled = true;
             BtnActions.Enabled = true;
-            AddLog(BaseConfig<CT>.Current.ReadyToStart, global::Module1.SERT("輍輪輢輫", 904236868), true);
+            AddLog(CT.Current.ReadyToStart, global::Module1.SERT("輍輪輢輫", 904236868), true);
             if (IsLastSessionNotCompleted)
             {
                 IsLastSessionNotCompleted = false;
                 bool isContinue = ShowAskDialog(
                     "",
-                    BaseConfig<CT>.Current.SessionNotCompleted,
+                    CT.Current.SessionNotCompleted,
                     UIStyle.Orange,
                     true
                 );

@@ -36,14 +36,14 @@ namespace Obsalin
                 need_page_data = false
             });
 
-            var c = a.OkResult.Concat(b.OkResult).ToList();
+            var lists = a.OkResult.Concat(b.OkResult).ToList();
 
-            List<string> exists = new List<string>();
+            List<string> ids = new List<string>();
 
-            foreach (List item in c)
+            foreach (List item in lists)
             {
-                if (exists.Contains(item.id) == true) continue;
-                exists.Add(item.id);
+                if (ids.Contains(item.id) == true) continue;
+                ids.Add(item.id);
             }
 
             if (CallFromRefresh == true)
@@ -55,23 +55,23 @@ namespace Obsalin
                 }
                 else
                 {
-                    AddDataNode(c, exists, tn, false);
+                    AddDataNode(lists, ids, tn, false);
                 }
             }
         }
 
         public async void Start()
         {
-            int ErrorTimes = 0;
+            int step = 0;
             try
             {
-                ErrorTimes = 1;
+                step = 1;
                 await SetDataList(false);
-                ErrorTimes = 2;
+                step = 2;
 
-                int MaxDelay = (10000) / (100);
+                int MaxDelay = 10000 / 100;
 
-                for (int i = 0; (i < MaxDelay); i = (i + 1))
+                for (int i = 0; i < MaxDelay; i++)
                 {
                     if (Browser == null)
                     {
@@ -83,12 +83,12 @@ namespace Obsalin
                     }
                 }
 
-                ErrorTimes = 3;
+                step = 3;
                 await Browser.InitBrowser();
             }
             catch (Exception e)
             {
-                AddLog(string.Format("{0} {1}", ErrorTimes, e.Message), "", true);
+                AddLog(string.Format("{0} {1}", step, e.Message), "", true);
             }
         }
     }

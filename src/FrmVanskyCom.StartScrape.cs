@@ -49,8 +49,7 @@ namespace Obsalin
                                 CSharpArgumentInfo.Create(CSharpArgumentInfoFlags.UseCompileTimeType | CSharpArgumentInfoFlags.Constant, null)
                             }));
                 }
-                object menu = FrmMenu;
-                MenuCallSite.Site.Target(MenuCallSite.Site, menu, this.Account, Module1.SERT("冁", 596332977));
+                MenuCallSite.Site.Target(MenuCallSite.Site, FrmMenu, this.Account, Module1.SERT("冁", 596332977));
                 Log.ClearData();
                 Result.ClearData();
                 Session.Targets.Clear();

@@ -52,8 +52,7 @@ namespace Obsalin
         {
             if (!string.IsNullOrEmpty(Session.Cfg.FilterUrls))
             {
-                var aUrls = Session.Cfg.FilterUrls.Split("\r\n");
-                Browser.InitFilterUrl(aUrls);
+                Browser.InitFilterUrl(Session.Cfg.FilterUrls.Split("\r\n"));
             }
         }
 
